@@ -21,18 +21,18 @@ namespace DVDShelf
 				int diff = checked((int)DateAndTime.DateDiff(DateInterval.Year, t, DateTime.Now, FirstDayOfWeek.Sunday, FirstWeekOfYear.Jan1));
 				if (diff == 1)
 				{
-					backBrush = new SolidBrush(Color.Green);
-					foreBrush = new SolidBrush(Color.White);
+					backBrush = Brushes.Green;
+					foreBrush = Brushes.White;
 				}
 				if (diff >= 2)
 				{
-					backBrush = new SolidBrush(Color.Red);
-					foreBrush = new SolidBrush(Color.White);
+					backBrush = Brushes.Red;
+					foreBrush = Brushes.White;
 				}
 				if (diff < 1)
 				{
-					backBrush = new SolidBrush(Color.White);
-					foreBrush = new SolidBrush(Color.Black);
+					backBrush = Brushes.White;
+					foreBrush = Brushes.Black;
 				}
 			}
 			catch (Exception ex)
