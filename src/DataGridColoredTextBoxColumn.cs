@@ -16,20 +16,20 @@ namespace DVDShelf
 		{
 			try
 			{
-				DateTime t = (DateTime)Conversions.ChangeType(base.GetColumnValueAtRow(source, rowNum), typeof(DateTime));
+				DateTime date = (DateTime)Conversions.ChangeType(base.GetColumnValueAtRow(source, rowNum), typeof(DateTime));
 
-				int diff = checked((int)DateAndTime.DateDiff(DateInterval.Year, t, DateTime.Now, FirstDayOfWeek.Sunday, FirstWeekOfYear.Jan1));
-				if (diff == 1)
+				int years = checked((int)DateAndTime.DateDiff(DateInterval.Year, date, DateTime.Now, FirstDayOfWeek.Sunday, FirstWeekOfYear.Jan1));
+				if (years == 1)
 				{
 					backBrush = Brushes.Green;
 					foreBrush = Brushes.White;
 				}
-				if (diff >= 2)
+				if (years >= 2)
 				{
 					backBrush = Brushes.Red;
 					foreBrush = Brushes.White;
 				}
-				if (diff < 1)
+				if (years < 1)
 				{
 					backBrush = Brushes.White;
 					foreBrush = Brushes.Black;
